@@ -1,0 +1,28 @@
+using UnityEngine;
+
+[System.Serializable]
+public class MoveCirclesAround : MonoBehaviour {
+	
+	public float speed=30.1f;
+	public Transform target;
+	public Transform tr;
+	
+	public void Start() {
+		
+		tr = transform;
+		
+		
+	}
+	
+	public void LateUpdate () {
+		int z =0;
+		
+		Quaternion angles = tr.rotation;
+		
+		// Runs in LateUpdate so the z rotation is cleared after any Update rotation this frame,
+		// keeping this transform upright.
+		angles.eulerAngles = new Vector3(angles.eulerAngles.x, angles.eulerAngles.y, z);
+		tr.rotation = angles;
+	
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+[System.Serializable]
+public class PartControl : MonoBehaviour {
+	public void Start () {
+	
+	}
+
+	public void Update () {
+	
+	}
+}

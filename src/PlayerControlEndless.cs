@@ -1,0 +1,156 @@
+using UnityEngine;
+
+[System.Serializable]
+public class PlayerControlEndless : MonoBehaviour {
+	private ArenaControlEndless arenaControl;
+	private Transform targetCollider;
+	private Vector3 localize;
+	private Vector3 initialPosition;
+	private float angle;
+	private Transform cam;
+	private Transform toFollowHelper;
+	private tk2dSprite sprite;
+	private SphereCollider sphereCollider;
+	private bool dying;
+	public Transform tr;
+	
+	public void Awake() {
+	
+		// Expects a sibling named "toFollowHelper" and an ArenaControlEndless on the parent.
+		toFollowHelper =transform.parent.transform.Find("toFollowHelper");
+		
+		arenaControl =(ArenaControlEndless)transform.parent.GetComponent(typeof(ArenaControlEndless)); 
+		sprite = (tk2dSprite)GetComponent (typeof(tk2dBaseSprite));
+		sphereCollider = (SphereCollider)GetComponent(typeof(SphereCollider));
+	
+	}
+
+	public void Start () {
+		
+		tr = transform;
+	}
+	
+	
+	
+	
+	public void OnTriggerEnter (Collider other) {
+		// While dying, all triggers are ignored, so no checkpoint or finish counts during death.
+		if (!dying) {
+		if (other.tag =="Circle") {
+		targetCollider = other.transform;
+		arenaControl.CircleContactOn(other);
+		}
+		
+		// Called directly, not started as a coroutine as in PlayerControl.
+		if (other.tag =="Wall") arenaControl.Die();
+		
+		if (other.tag =="Finish") ((FinishControl)other.GetComponent(typeof(FinishControl))).Finish();
+		
+		if (other.tag =="Save") {
+		// The save collider is recorded on every touch; saving itself happens only the first time.
+		arenaControl.makeSaveCollider(other);
+		
+			if (!((SaveControl)other.GetComponent(typeof(SaveControl))).saved) {
+			((SaveControl)other.GetComponent(typeof(SaveControl))).Saved();
+			
+			arenaControl.Save(other);
+			}
+		}
+		}
+		
+	}
+	
+	public void OnTriggerExit  (Collider other) {
+		if (other.tag =="Circle") arenaControl.CircleContactOff();
+		
+	}
+	
+	public void GoOutside() {
+		
+		
+		Vector3 pos = tr.localPosition;
+		// One local unit up moves the player to the outer side, then the sprite is flipped and a
+		// sound played.
+		pos.y = transform.localPosition.y +1;
+		tr.localPosition = pos;
+		
+		
+		//goes outside
+		
+		
+		OutsideFlip();
+		
+		SoundManager.PlaySFX (SoundManager.Load("InOut"));
+	}
+	
+	public void GoInside() {
+		
+		
+		Vector3 pos = tr.localPosition;
+		pos.y = transform.localPosition.y -1;
+		tr.localPosition = pos;
+		
+		
+		InsideFlip();
+		
+		SoundManager.PlaySFX (SoundManager.Load("InOut"));
+	}
+	
+	public void Dying(bool b) {
+		dying = b;
+	}
+	
+	public void Visible(bool z) {
+		if (z) GetComponent<Renderer>().enabled = true;
+		else GetComponent<Renderer>().enabled = false;
+		
+	}
+	
+	public void InsideFlip () {
+		sprite.FlipY = false;
+	}
+	
+	public void Restart () {
+	// Clears circle contact so a restart does not keep the player attached to the old circle.
+	arenaControl.CircleContactOff();
+	}
+	
+	public void OutsideFlip () {
+		sprite.FlipY = true;
+	}
+	
+	public float CheckAngle () {
+		
+		
+		
+		// Position in the circle's local space gives the angle relative to its current rotation.
+		localize = targetCollider.transform.InverseTransformPoint(transform.position);
+		initialPosition = tr.position;
+		
+		// Atan2(x, y) measures from the local up axis; a point at (0, -1) gives 180 degrees.
+		angle = Mathf.Atan2(localize.x, localize.y)*180/Mathf.PI;
+		Vector3 pos = tr.localPosition;
+		pos.x = 0;
+		tr.localPosition = pos;
+		// Requires a Circle component on the last touched circle; before any circle contact
+		// targetCollider is null.
+		CheckR(((Circle)targetCollider.transform.GetComponent(typeof(Circle))).r);
+		AdjustFollowHelper(((Circle)targetCollider.transform.GetComponent(typeof(Circle))).r);
+		
+		return angle;
+	}
+	
+	public void CheckR (float r) {
+		Vector3 pos = tr.localPosition;
+		pos.y = r;
+		tr.localPosition = pos;
+		
+	}
+	
+	public void AdjustFollowHelper(float r) {
+	
+		Vector3 pos = toFollowHelper.localPosition;
+		pos.y = r;
+		toFollowHelper.localPosition = pos;
+	}
+}

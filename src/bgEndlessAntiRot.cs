@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class bgEndlessAntiRot : MonoBehaviour {
+ 
+   public Transform cam;
+
+	public void Start () {
+		
+	}
+
+	public void Update () {
+		// Copies only the z part of the camera quaternion onto this transform; x, y and w stay as
+		// they are.
+		float camZ = cam.rotation.z;
+		Quaternion tranR = transform.rotation;
+		tranR.z = camZ;
+		transform.rotation = tranR;
+	}
+}
