@@ -4,10 +4,10 @@ public class StartUiControl : MonoBehaviour {
  
 public GameObject pauseButton;
   private string worldNrString;
-  private GetEvents getEvents;
+  private BasicCamSetup getEvents;
   public void Awake () { 
      worldNrString = FindObjectOfType<ArenaControl>().worldNrString;
-     getEvents = GameObject.Find("touchBox").GetComponent<GetEvents>();
+     getEvents = GameObject.Find("Main Camera").GetComponent<BasicCamSetup>();
   }
 
 	public void Start () {
