@@ -123,6 +123,7 @@ public class GameTests {
 		Loop.Load("Level1");
 		Do("wait 0.5");
 		AssertNear(0, -5, Find("Player").transform);
+		Assert.NotNull(Find("StartUi"));
 		Assert.Equal(0, Time.timeScale);
 		Assert.Null(Find("PauseButton"));
 		Do("send Go OnClicked", "wait 0.5");
@@ -148,23 +149,23 @@ public class GameTests {
 		Assert.NotNull(Find("Player"));
 	}
 
-	private static void FinishFromSave2 (string level, int deaths) {
+	private static void FinishFromSave2 (string drunkString, int deaths) {
 		PlayerPrefs.SetFloat("saveNr1", 2);
 		PlayerPrefs.SetFloat("saveNr1Drunk", 2);
-		PlayerPrefs.SetInt("Deaths1" + level.Substring(6), deaths);
-		Loop.Load(level);
+		PlayerPrefs.SetInt("Deaths1" + drunkString, deaths);
+		Loop.Load("Level1" + drunkString);
 		Do("wait 0.1", "send Go OnClicked", "wait 2.5");
 	}
 
 	[Fact]
 	public void FinishOpensLevel2AndStoresTheBest () {
-		FinishFromSave2("Level1", 3);
+		FinishFromSave2("", 3);
 		Assert.NotNull(Find("Levels"));
 		Assert.Equal(2, PlayerPrefs.GetInt("ClassicUnlocked"));
 		Assert.Equal(3, PlayerPrefs.GetInt("Best1"));
 		Assert.Equal("3", Text("BestLevel1"));
 		Assert.Equal(1.05f, Find("Level2").transform.localScale.x);
-		FinishFromSave2("Level1Drunk", 5);
+		FinishFromSave2("Drunk", 5);
 		Assert.Equal(5, PlayerPrefs.GetInt("Best1Drunk"));
 		Assert.Equal(3, PlayerPrefs.GetInt("Best1"));
 		Assert.Equal(1, PlayerPrefs.GetFloat("saveNr1Drunk"));
@@ -173,7 +174,7 @@ public class GameTests {
 	[Fact]
 	public void FinishKeepsTheFewestDeaths () {
 		PlayerPrefs.SetInt("Best1", 2);
-		FinishFromSave2("Level1", 4);
+		FinishFromSave2("", 4);
 		Assert.Equal(2, PlayerPrefs.GetInt("Best1"));
 	}
 
