@@ -98,7 +98,7 @@ public class GameTests {
 	[Fact]
 	public void OpenSpikeKillsAndThePlayerComesBackAtTheSave () {
 		Loop.Load("Level1");
-		Until(() => Find("Deaths").GetComponent<TextMesh>().text == "Deaths 1");
+		Until(() => Text("Deaths") == "Deaths 1");
 		Renderer renderer = Find("Player").GetComponent<Renderer>();
 		Assert.False(renderer.enabled);
 		Until(() => renderer.enabled);
