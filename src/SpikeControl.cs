@@ -56,9 +56,9 @@ using UnityEngine;
             open = false;
         }
     	if (!animator.IsPlaying("SpikeOpen") && !animator.IsPlaying("SpikeClose")) {
-            // The collider is left as it is here; only the animation and the flag change.
             if (go.collider.enabled) { animator.Play("SpikeClose"); }
             open = false;
         }
+        go.collider.enabled = false;
     }
   }
