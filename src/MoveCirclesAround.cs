@@ -15,13 +15,12 @@ public class MoveCirclesAround : MonoBehaviour {
 	}
 	
 	public void LateUpdate () {
-		int z =0;
 		
 		Quaternion angles = tr.rotation;
 		
 		// Runs in LateUpdate so the z rotation is cleared after any Update rotation this frame,
 		// keeping this transform upright.
-		angles.eulerAngles = new Vector3(angles.eulerAngles.x, angles.eulerAngles.y, z);
+		angles.eulerAngles = new Vector3(angles.eulerAngles.x, angles.eulerAngles.y, 0);
 		tr.rotation = angles;
 	
 	}

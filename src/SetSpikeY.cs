@@ -11,16 +11,14 @@ public class SetSpikeY : MonoBehaviour {
 		transform.localPosition = position;
      	if (!outSide) {
 	     	// Inside spikes sit 0.6 in from the rim, e.g. r 5 gives y -4.4.
-	     	float tranY = -transform.root.GetComponent<Circle>().r+ 0.6f;
 	     	position = transform.localPosition;
-	    	position.y = tranY;
+	    	position.y = -transform.root.GetComponent<Circle>().r+ 0.6f;
 	    	transform.localPosition = position;
         }
         else {
         	// Outside spikes sit 1.4 beyond the rim, e.g. r 5 gives y -6.4.
-        	float tranYout = -transform.root.GetComponent<Circle>().r-1.4f;
         	position = transform.localPosition;
-	    	position.y = tranYout;
+	    	position.y = -transform.root.GetComponent<Circle>().r-1.4f;
 	    	transform.localPosition = position;
         }
 	}

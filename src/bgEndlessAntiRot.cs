@@ -11,9 +11,8 @@ public class bgEndlessAntiRot : MonoBehaviour {
 	public void Update () {
 		// Copies only the z part of the camera quaternion onto this transform; x, y and w stay as
 		// they are.
-		float camZ = cam.rotation.z;
 		Quaternion tranR = transform.rotation;
-		tranR.z = camZ;
+		tranR.z = cam.rotation.z;
 		transform.rotation = tranR;
 	}
 }

@@ -19,7 +19,6 @@ public GameObject pickLevel;
 	}
 
 	public void Start () {
-	  bool yes = true;
 	  drunkBlockAnim = PlayerPrefs.GetInt("drunk1block" + levelNr.ToString() + help);
 	 // Levels up to the stored ClassicUnlocked number are playable; the grow animation plays once,
 	 // then 2 is stored so later loads start full.
@@ -35,7 +34,7 @@ public GameObject pickLevel;
 	 	   }
 	 	}
 	 	// unblockAll opens the level even past the unlocked number, but without the scale change.
-	 	if(unblockAll == yes) locked = false;
+	 	if(unblockAll) locked = false;
 	}
 
 	public IEnumerator IsPressed () {
