@@ -16,12 +16,12 @@ public class MoveCirclesAround : MonoBehaviour {
 	
 	public void LateUpdate () {
 		
-		Quaternion angles = tr.rotation;
+		Quaternion rotation = tr.rotation;
 		
 		// Runs in LateUpdate so the z rotation is cleared after any Update rotation this frame,
 		// keeping this transform upright.
-		angles.eulerAngles = new Vector3(angles.eulerAngles.x, angles.eulerAngles.y, 0);
-		tr.rotation = angles;
+		rotation.eulerAngles = new Vector3(rotation.eulerAngles.x, rotation.eulerAngles.y, 0);
+		tr.rotation = rotation;
 	
 	}
 }

@@ -95,8 +95,8 @@ public class PlayerControl : MonoBehaviour {
 		dying = b;
 	}
 	
-	public void Visible(bool z) {
-		if (z) GetComponent<Renderer>().enabled = true;
+	public void Visible(bool visible) {
+		if (visible) GetComponent<Renderer>().enabled = true;
 		else GetComponent<Renderer>().enabled = false;
 		
 	}

@@ -100,8 +100,8 @@ public class PlayerControlEndless : MonoBehaviour {
 		dying = b;
 	}
 	
-	public void Visible(bool z) {
-		if (z) GetComponent<Renderer>().enabled = true;
+	public void Visible(bool visible) {
+		if (visible) GetComponent<Renderer>().enabled = true;
 		else GetComponent<Renderer>().enabled = false;
 		
 	}

@@ -3,13 +3,13 @@ using UnityEngine;
 [System.Serializable]
 public class RestartEndless : MonoBehaviour {
 	private Component[] vibros;
-	private Component[] oc;
+	private Component[] openCloseSpikes;
 	
 	public void Start () {
 		
 		// GetComponentsInChildren also returns components on this object itself.
 		vibros = gameObject.GetComponentsInChildren(typeof(RotateVibro));
-		oc = gameObject.GetComponentsInChildren(typeof(OpenCloseSpikesEndless));
+		openCloseSpikes = gameObject.GetComponentsInChildren(typeof(OpenCloseSpikesEndless));
 		
 		
 		
@@ -21,13 +21,13 @@ public class RestartEndless : MonoBehaviour {
 		// does nothing.
 		if (gameObject.GetComponentsInChildren(typeof(RotateVibro)) != null) {
 			vibros = gameObject.GetComponentsInChildren(typeof(RotateVibro));
-			foreach (RotateVibro ro in vibros) ro.Restart();
+			foreach (RotateVibro rotateVibro in vibros) rotateVibro.Restart();
 		}
 		
 		if (gameObject.GetComponentsInChildren(typeof(OpenCloseSpikesEndless)) != null) {
-			oc = gameObject.GetComponentsInChildren(typeof(OpenCloseSpikesEndless));
-			foreach (OpenCloseSpikesEndless oc2 in oc) 
-				oc2.Restart();
+			openCloseSpikes = gameObject.GetComponentsInChildren(typeof(OpenCloseSpikesEndless));
+			foreach (OpenCloseSpikesEndless openCloseSpike in openCloseSpikes) 
+				openCloseSpike.Restart();
 		
 		}
 		
@@ -38,11 +38,11 @@ public class RestartEndless : MonoBehaviour {
 		
 		
 		if (gameObject.GetComponentsInChildren(typeof(OpenCloseSpikesEndless)) != null) {
-			oc = gameObject.GetComponentsInChildren(typeof(OpenCloseSpikesEndless));
+			openCloseSpikes = gameObject.GetComponentsInChildren(typeof(OpenCloseSpikesEndless));
 			// Each spawner is stopped first so its coroutine cannot reopen spikes after Closed.
-			foreach (OpenCloseSpikesEndless oc3 in oc) {
-				oc3.Stop();
-				oc3.Closed();}
+			foreach (OpenCloseSpikesEndless openCloseSpike in openCloseSpikes) {
+				openCloseSpike.Stop();
+				openCloseSpike.Closed();}
 		}
 	
 	
