@@ -15,7 +15,7 @@ public class SaveAnimation : MonoBehaviour {
 		
 		circle = (BuildFilledCircleMesh)GetComponent(typeof(BuildFilledCircleMesh));
 		
-		// These saved values are not restored anywhere shown.
+		// These saved values are not read again.
 		rememberRadius = circle.radius;
 		rememberElements = circle.elements;
 		
